@@ -4,6 +4,120 @@ using System.Runtime.InteropServices;
 namespace TeighaX
 {
     /// <summary>
+    /// Внешний интерфейс IAcadDocument
+    /// </summary>
+    [ComImport]
+    [TypeLibType((short)4160)]
+    [Guid("36989C4D-CD08-4CE0-9BE7-0CAE504CD52E")]
+    public interface IAcadDocument
+    {
+    }
+
+    /// <summary>
+    /// Внешний интерфейс IOdaBagFiler
+    /// </summary>
+    [ComImport]
+    [TypeLibType((short)4160)]
+    [Guid("6999CB40-E1DB-4361-93DA-C577B276C98C")]
+    public interface IOdaBagFiler
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ObjectToBuffer([MarshalAs(UnmanagedType.Interface), In] OdaX.AcadObject pObj, [MarshalAs(UnmanagedType.Struct)] out object ResType, [MarshalAs(UnmanagedType.Struct)] out object ResValue);
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void BufferToObject([MarshalAs(UnmanagedType.Interface), In] OdaX.AcadObject pObj, [MarshalAs(UnmanagedType.Struct), In] object ResType, [MarshalAs(UnmanagedType.Struct), In] object ResValue);
+    }
+
+    /// <summary>
+    /// Внешний интерфейс IOdaBmpOut
+    /// </summary>
+    [ComImport]
+    [TypeLibType((short)4160)]
+    [Guid("9665F688-24B4-427B-9028-53BA205A005A")]
+    public interface IOdaBmpOut
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void WriteFile([MarshalAs(UnmanagedType.Interface), In] OdaX.AcadDatabase Database, [MarshalAs(UnmanagedType.BStr), In] string BitmapName);
+    }
+
+    /// <summary>
+    /// Внешний интерфейс IOdaDwf3dExport
+    /// </summary>
+    [ComImport]
+    [TypeLibType((short)4160)]
+    [Guid("A7225D67-8F6B-4E45-8D54-2CA0943D5DE8")]
+    public interface IOdaDwf3dExport
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Export3dDwf([MarshalAs(UnmanagedType.Interface), In] OdaX.AcadDatabase Database, [MarshalAs(UnmanagedType.BStr), In] string FileName);
+    }
+
+    /// <summary>
+    /// Внешний интерфейс IOdaDwfImporter2
+    /// </summary>
+    [ComImport]
+    [TypeLibType((short)4160)]
+    [Guid("ECDC0CD9-9D87-4D92-ACAB-D17C0097582C")]
+    public interface IOdaDwfImporter2
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Import(
+            [MarshalAs(UnmanagedType.Interface), In] OdaX.AcadDatabase Database, 
+            [MarshalAs(UnmanagedType.BStr), In] string FileName, 
+            [MarshalAs(UnmanagedType.BStr), In] string Password = "", 
+            [In] double wPaper = 297, 
+            [In] double hPaper = 210);
+
+        [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Close();
+    }
+
+    /// <summary>
+    /// Внешний интерфейс IOdaDwfTemplate2
+    /// </summary>
+    [ComImport]
+    [TypeLibType((short)4160)]
+    [Guid("B17FE09B-6BC7-4225-A34C-B398E5EB74CE")]
+    public interface IOdaDwfTemplate2
+    {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void WriteFile(
+            [MarshalAs(UnmanagedType.Interface), In] OdaX.AcadDatabase Database, 
+            [MarshalAs(UnmanagedType.BStr), In] string FileName, 
+            [In] OdDwfFormat FileType, 
+            [In] OdDwfVersion Version);
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        int AddPage([MarshalAs(UnmanagedType.BStr), In] string LayoutName);
+
+        [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void RemovePage([MarshalAs(UnmanagedType.Struct), In] object Index);
+
+        [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void RemoveAllPages();
+    }
+
+    /// <summary>
+    /// Внешний интерфейс IOdaHostApp2
+    /// </summary>
+    [ComImport]
+    [TypeLibType((short)4160)]
+    [Guid("505A0A0C-083C-47E5-8950-77376AA52B72")]
+    public interface IOdaHostApp2
+    {
+    }
+
+    /// <summary>
     /// Внешний интерфейс IOdaHostApp3
     /// Базовый интерфейс: IOdaHostApp2
     /// </summary>
@@ -278,6 +392,17 @@ namespace TeighaX
     }
 
     /// <summary>
+    /// Внешний интерфейс OdaBagFiler
+    /// Базовый интерфейс: IOdaBagFiler
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaBagFilerClass))]
+    [Guid("6999CB40-E1DB-4361-93DA-C577B276C98C")]
+    public interface OdaBagFiler : IOdaBagFiler
+    {
+    }
+
+    /// <summary>
     /// Класс OdaBagFilerClass
     /// </summary>
     [ComImport]
@@ -300,6 +425,17 @@ namespace TeighaX
     }
 
     /// <summary>
+    /// Внешний интерфейс OdaBmpOut
+    /// Базовый интерфейс: IOdaBmpOut
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaBmpOutClass))]
+    [Guid("9665F688-24B4-427B-9028-53BA205A005A")]
+    public interface OdaBmpOut : IOdaBmpOut
+    {
+    }
+
+    /// <summary>
     /// Класс OdaBmpOutClass
     /// </summary>
     [ComImport]
@@ -314,6 +450,17 @@ namespace TeighaX
     }
 
     /// <summary>
+    /// Внешний интерфейс OdaDwf3dExport
+    /// Базовый интерфейс: IOdaDwf3dExport
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaDwf3dExportClass))]
+    [Guid("A7225D67-8F6B-4E45-8D54-2CA0943D5DE8")]
+    public interface OdaDwf3dExport : IOdaDwf3dExport
+    {
+    }
+
+    /// <summary>
     /// Класс OdaDwf3dExportClass
     /// </summary>
     [ComImport]
@@ -325,6 +472,17 @@ namespace TeighaX
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Export3dDwf([MarshalAs(UnmanagedType.Interface), In] OdaX.AcadDatabase Database, [MarshalAs(UnmanagedType.BStr), In] string FileName);
+    }
+
+    /// <summary>
+    /// Внешний интерфейс OdaDwfImporter
+    /// Базовый интерфейс: IOdaDwfImporter2
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaDwfImporterClass))]
+    [Guid("ECDC0CD9-9D87-4D92-ACAB-D17C0097582C")]
+    public interface OdaDwfImporter : IOdaDwfImporter2
+    {
     }
 
     /// <summary>
@@ -359,6 +517,17 @@ namespace TeighaX
     }
 
     /// <summary>
+    /// Внешний интерфейс OdaDwfTemplate
+    /// Базовый интерфейс: IOdaDwfTemplate2
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaDwfTemplateClass))]
+    [Guid("B17FE09B-6BC7-4225-A34C-B398E5EB74CE")]
+    public interface OdaDwfTemplate : IOdaDwfTemplate2
+    {
+    }
+
+    /// <summary>
     /// Класс OdaDwfTemplateClass
     /// </summary>
     [ComImport]
@@ -390,6 +559,17 @@ namespace TeighaX
         [DispId(6)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAllPages();
+    }
+
+    /// <summary>
+    /// Внешний интерфейс OdaHostApp
+    /// Базовый интерфейс: IOdaHostApp3, _IOdaHostAppEvents_Event
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaHostAppClass))]
+    [Guid("4AAACF85-C7AA-4B06-B822-615E5846D13D")]
+    public interface OdaHostApp : IOdaHostApp3, _IOdaHostAppEvents_Event
+    {
     }
 
     /// <summary>
@@ -447,6 +627,17 @@ namespace TeighaX
     }
 
     /// <summary>
+    /// Внешний интерфейс OdaPdfExport
+    /// Базовый интерфейс: IOdaPdfExport2
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaPdfExportClass))]
+    [Guid("10710C85-A31F-40AA-9B45-1E2251E36E05")]
+    public interface OdaPdfExport : IOdaPdfExport2
+    {
+    }
+
+    /// <summary>
     /// Класс OdaPdfExportClass
     /// </summary>
     [ComImport]
@@ -476,6 +667,17 @@ namespace TeighaX
     }
 
     /// <summary>
+    /// Внешний интерфейс OdaSvgExporter
+    /// Базовый интерфейс: IOdaSvgExporter
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(OdaSvgExporterClass))]
+    [Guid("80021C4E-7A7F-47CD-8B44-783B3D76FD69")]
+    public interface OdaSvgExporter : IOdaSvgExporter
+    {
+    }
+
+    /// <summary>
     /// Класс OdaSvgExporterClass
     /// </summary>
     [ComImport]
@@ -487,5 +689,25 @@ namespace TeighaX
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Export([MarshalAs(UnmanagedType.Interface), In] OdaX.AcadDatabase Database, [MarshalAs(UnmanagedType.BStr), In] string FilePath);
+    }
+
+    /// <summary>
+    /// Внешний интерфейс _IOdaHostAppEvents
+    /// </summary>
+    [ComImport]
+    [InterfaceType((short)2)]
+    [TypeLibType((short)4096)]
+    [Guid("E0A2E7BC-6029-4937-BB9A-0AFD5581B93D")]
+    public interface _IOdaHostAppEvents
+    {
+    }
+
+    /// <summary>
+    /// Внешний интерфейс _IOdaHostAppEvents_Event
+    /// </summary>
+    [ComVisible(false)]
+    [TypeLibType((short)16)]
+    public interface _IOdaHostAppEvents_Event
+    {
     }
 }
