@@ -7,7 +7,7 @@ namespace TeighaX
     /// Внешний интерфейс IAcadDocument
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("36989C4D-CD08-4CE0-9BE7-0CAE504CD52E")]
     public interface IAcadDocument
     {
@@ -17,7 +17,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaBagFiler
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("6999CB40-E1DB-4361-93DA-C577B276C98C")]
     public interface IOdaBagFiler
     {
@@ -34,7 +34,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaBmpOut
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("9665F688-24B4-427B-9028-53BA205A005A")]
     public interface IOdaBmpOut
     {
@@ -47,7 +47,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaDwf3dExport
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("A7225D67-8F6B-4E45-8D54-2CA0943D5DE8")]
     public interface IOdaDwf3dExport
     {
@@ -60,7 +60,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaDwfImporter2
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("ECDC0CD9-9D87-4D92-ACAB-D17C0097582C")]
     public interface IOdaDwfImporter2
     {
@@ -82,7 +82,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaDwfTemplate2
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("B17FE09B-6BC7-4225-A34C-B398E5EB74CE")]
     public interface IOdaDwfTemplate2
     {
@@ -111,7 +111,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaHostApp2
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("505A0A0C-083C-47E5-8950-77376AA52B72")]
     public interface IOdaHostApp2
     {
@@ -122,7 +122,7 @@ namespace TeighaX
     /// Базовый интерфейс: IOdaHostApp2
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("4AAACF85-C7AA-4B06-B822-615E5846D13D")]
     public interface IOdaHostApp3 : IOdaHostApp2
     {
@@ -174,7 +174,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaPagingController
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("9998BD8F-D48A-41D6-AFF1-377B857C8CCF")]
     public interface IOdaPagingController
     {
@@ -211,7 +211,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaPdfExport
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("C1163F7E-102E-4AD3-9AF3-1E2B3226D025")]
     public interface IOdaPdfExport
     {
@@ -251,7 +251,7 @@ namespace TeighaX
     /// Базовый интерфейс: IOdaPdfExport
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("10710C85-A31F-40AA-9B45-1E2251E36E05")]
     public interface IOdaPdfExport2 : IOdaPdfExport
     {
@@ -283,7 +283,7 @@ namespace TeighaX
     /// Внешний интерфейс IOdaSvgExporter
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("80021C4E-7A7F-47CD-8B44-783B3D76FD69")]
     public interface IOdaSvgExporter
     {
@@ -406,9 +406,9 @@ namespace TeighaX
     /// Класс OdaBagFilerClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("6EEBF60D-D9E6-42AD-A570-3C76CE7D439B")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OdaBagFilerClass : IOdaBagFiler, OdaBagFiler
     {
         /// <summary>
@@ -439,9 +439,9 @@ namespace TeighaX
     /// Класс OdaBmpOutClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("B6C15587-0FB7-4AED-8777-65FD253D0B16")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OdaBmpOutClass : IOdaBmpOut, OdaBmpOut
     {
         [DispId(1)]
@@ -464,9 +464,9 @@ namespace TeighaX
     /// Класс OdaDwf3dExportClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("294BC409-ED7A-45ED-9FBB-1054D2E87B5B")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OdaDwf3dExportClass : IOdaDwf3dExport, OdaDwf3dExport
     {
         [DispId(1)]
@@ -489,9 +489,9 @@ namespace TeighaX
     /// Класс OdaDwfImporterClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("C41697E7-8476-4CF7-8348-2E0DC9CCA6F6")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OdaDwfImporterClass : IOdaDwfImporter2, OdaDwfImporter
     {
         /// <summary>
@@ -531,9 +531,9 @@ namespace TeighaX
     /// Класс OdaDwfTemplateClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("739178A1-9DFA-4311-943C-50D45A18E7D4")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OdaDwfTemplateClass : IOdaDwfTemplate2, OdaDwfTemplate
     {
         /// <summary>
@@ -576,7 +576,7 @@ namespace TeighaX
     /// Класс OdaHostAppClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("TeighaX._IOdaHostAppEvents\0\0")]
     [Guid("044BD572-8BA9-4A6C-B98A-1675888CE5E7")]
     [TypeLibType((short)38)]
@@ -641,9 +641,9 @@ namespace TeighaX
     /// Класс OdaPdfExportClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("78B96535-8144-40BD-A965-5B49D67B73DC")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OdaPdfExportClass : IOdaPdfExport2, OdaPdfExport
     {
         [DispId(1)]
@@ -681,9 +681,9 @@ namespace TeighaX
     /// Класс OdaSvgExporterClass
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("CA04CD59-4142-4EA6-B7D7-48078299B35F")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OdaSvgExporterClass : IOdaSvgExporter, OdaSvgExporter
     {
         [DispId(3)]
@@ -695,8 +695,8 @@ namespace TeighaX
     /// Внешний интерфейс _IOdaHostAppEvents
     /// </summary>
     [ComImport]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4096)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("E0A2E7BC-6029-4937-BB9A-0AFD5581B93D")]
     public interface _IOdaHostAppEvents
     {
@@ -706,7 +706,7 @@ namespace TeighaX
     /// Внешний интерфейс _IOdaHostAppEvents_Event
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType((short)16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IOdaHostAppEvents_Event
     {
     }
