@@ -14,7 +14,11 @@ if (args.Length < 2)
     return 2;
 }
 string output = Directory.CreateDirectory(args[1]).FullName;
-string Written(string name) => $"{Path.Combine(output, name)} ({new FileInfo(Path.Combine(output, name)).Length} bytes)";
+string Written(string name)
+{
+    var written = new FileInfo(Path.Combine(output, name));
+    return $"{written.FullName} ({written.Length} bytes)";
+}
 
 var paging = new Paging();
 OdaHostApp host = new HostApp(paging);
